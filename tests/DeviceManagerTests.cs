@@ -1,0 +1,77 @@
+using System;
+using System.Globalization;
+using Nokia.Device.Utilities.Core;
+using Nokia.Device.Utilities.Data;
+using Nokia.Device.Utilities.Interface;
+using Xunit;
+
+// The tests change process-wide environment variables and the culture.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Nokia.Device.Utilities.Tests
+{
+    /// <summary>
+    /// Reads device and SIM details through IDeviceManager, as an app does.
+    /// </summary>
+    public class DeviceManagerTests : IDisposable
+    {
+        public void Dispose()
+        {
+            foreach (String name in new[] { "PHONE_DEVICE_TYPE", "PHONE_IMEI", "PHONE_IMSI", "PHONE_OPERATOR" })
+            {
+                Environment.SetEnvironmentVariable(name, null);
+            }
+        }
+
+        [Fact]
+        public void GetDeviceDetails_GivesSampleImeiOnEmulatorAndPhoneImeiOnDevice()
+        {
+            using (IDeviceManager emulator = new DeviceManager())
+            {
+                Assert.Equal("352684040110277", emulator.GetDeviceDetails().IMEI);
+            }
+
+            Environment.SetEnvironmentVariable("PHONE_DEVICE_TYPE", "Device");
+            using (IDeviceManager device = new DeviceManager())
+            {
+                Environment.SetEnvironmentVariable("PHONE_IMEI", "490154203237518");
+                DeviceData data = device.GetDeviceDetails();
+                Assert.Equal("490154203237518", data.IMEI);
+                Assert.True(data.HasValidData());
+
+                Environment.SetEnvironmentVariable("PHONE_IMEI", null);
+                Assert.Null(device.GetDeviceDetails());
+            }
+        }
+
+        [Fact]
+        public void GetActiveSimDetails_OnEmulatorBuildsSampleSimForRegion()
+        {
+            SimData finnish = ReadEmulatorSim("fi-FI");
+            Assert.Equal("244910312329316", finnish.IMSI);
+            Assert.Equal("91", finnish.MNC);
+            Assert.Equal("0312329316", finnish.BaseMSIN);
+            Assert.Equal("FI", finnish.CountryCode);
+            Assert.Equal("A7DC43DD89F86D29AB2DC11AEACEFE17BB8993D3", Convert.ToHexString(finnish.HashedMSIN));
+            Assert.False(finnish.IsMCCBelongsToUsOrCanada());
+
+            SimData american = ReadEmulatorSim("en-US");
+            Assert.Equal("316010312329316", american.IMSI);
+            Assert.Equal("316", american.MCC);
+            Assert.Equal("010", american.MNC);
+            Assert.Equal("312329316", american.BaseMSIN);
+            Assert.Equal("US", american.CountryCode);
+            Assert.True(american.IsMCCBelongsToUsOrCanada());
+        }
+
+        private static SimData ReadEmulatorSim(String culture)
+        {
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
+            CultureInfo.CurrentCulture.ClearCachedData();
+            using (IDeviceManager deviceManager = new DeviceManager())
+            {
+                return deviceManager.GetActiveSimDetails();
+            }
+        }
+    }
+}

@@ -64,6 +64,37 @@ namespace Nokia.Device.Utilities.Tests
             Assert.True(american.IsMCCBelongsToUsOrCanada());
         }
 
+        [Fact]
+        public void GetActiveSimDetails_OnDeviceSplitsImsiByMncLength()
+        {
+            Environment.SetEnvironmentVariable("PHONE_DEVICE_TYPE", "Device");
+            using (IDeviceManager deviceManager = new DeviceManager())
+            {
+                SimData fixedLength = ReadDeviceSim(deviceManager, "310150123456789", null);
+                Assert.Equal(new[] { "310", "150", "123456789" }, new[] { fixedLength.MCC, fixedLength.MNC, fixedLength.BaseMSIN });
+
+                SimData notListed = ReadDeviceSim(deviceManager, "001011234567890", null);
+                Assert.Equal(new[] { "001", "01", "1234567890" }, new[] { notListed.MCC, notListed.MNC, notListed.BaseMSIN });
+                Assert.Equal("", notListed.CountryCode);
+
+                SimData twoDigit = ReadDeviceSim(deviceManager, "405511234567890", "airtel");
+                Assert.Equal(new[] { "51", "1234567890" }, new[] { twoDigit.MNC, twoDigit.BaseMSIN });
+
+                SimData threeDigit = ReadDeviceSim(deviceManager, "405750123456789", "Vodafone IN");
+                Assert.Equal(new[] { "750", "123456789" }, new[] { threeDigit.MNC, threeDigit.BaseMSIN });
+
+                Assert.Null(ReadDeviceSim(deviceManager, "405750123456789", "Airtel"));
+                Assert.Null(ReadDeviceSim(deviceManager, "0", null));
+            }
+        }
+
+        private static SimData ReadDeviceSim(IDeviceManager deviceManager, String imsi, String operatorName)
+        {
+            Environment.SetEnvironmentVariable("PHONE_IMSI", imsi);
+            Environment.SetEnvironmentVariable("PHONE_OPERATOR", operatorName);
+            return deviceManager.GetActiveSimDetails();
+        }
+
         private static SimData ReadEmulatorSim(String culture)
         {
             CultureInfo.CurrentCulture = new CultureInfo(culture);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using Nokia.Device.Utilities.Core;
 using Nokia.Device.Utilities.Data;
@@ -86,6 +87,22 @@ namespace Nokia.Device.Utilities.Tests
                 Assert.Null(ReadDeviceSim(deviceManager, "405750123456789", "Airtel"));
                 Assert.Null(ReadDeviceSim(deviceManager, "0", null));
             }
+        }
+
+        [Fact]
+        public void SimStateChanged_IsRaisedWhenTheReadSimChanges()
+        {
+            Environment.SetEnvironmentVariable("PHONE_DEVICE_TYPE", "Device");
+            List<SimState> states = new List<SimState>();
+            using (IDeviceManager deviceManager = new DeviceManager())
+            {
+                deviceManager.SimStateChanged += states.Add;
+                foreach (String imsi in new[] { "310150123456789", "310150123456789", "244911234567890", null, "244911234567890" })
+                {
+                    ReadDeviceSim(deviceManager, imsi, null);
+                }
+            }
+            Assert.Equal(new[] { SimState.ACTIVESIMCHANGED, SimState.SIMREMOVED, SimState.SIMINSERTED }, states);
         }
 
         private static SimData ReadDeviceSim(IDeviceManager deviceManager, String imsi, String operatorName)

@@ -36,6 +36,13 @@ namespace Nokia.Device.Utilities.Core
         private INoaSdkInterface nativeInterface;
 
         private bool isInitalizationSuccessful;
+
+        /// <summary>
+        /// IMSI of the SIM that the last device read returned; null when it returned none.
+        /// </summary>
+        private String activeImsi;
+
+        private bool isSimRead;
         #endregion
         #region Constructor
         /// <summary>
@@ -327,6 +334,15 @@ namespace Nokia.Device.Utilities.Core
             catch (Exception)
             {
             }
+            // A read whose SIM differs from the one last read raises SimStateChanged.
+            String previousImsi = activeImsi;
+            activeImsi = simdat == null ? null : simdat.IMSI;
+            if (isSimRead && activeImsi != previousImsi)
+            {
+                OnSimStateChanged(previousImsi == null ? Interface.SimState.SIMINSERTED
+                    : activeImsi == null ? Interface.SimState.SIMREMOVED : Interface.SimState.ACTIVESIMCHANGED);
+            }
+            isSimRead = true;
             return simdat;
         }
 

@@ -1,6 +1,5 @@
 // Stand-in for the phone's Microsoft.Devices API: the device type comes from the environment
 // variable PHONE_DEVICE_TYPE ("Device" or "Emulator"; unset is Emulator).
-using System;
 
 namespace Microsoft.Devices
 {

@@ -33,6 +33,16 @@ namespace Microsoft.Phone.InteropServices
         {
             return handle.AddrOfPinnedObject();
         }
+
+        public bool IsAllocated
+        {
+            get { return handle.IsAllocated; }
+        }
+
+        public void Free()
+        {
+            handle.Free();
+        }
     }
 
     /// <summary>

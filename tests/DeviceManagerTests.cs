@@ -40,6 +40,14 @@ namespace Nokia.Device.Utilities.Tests
                 Assert.Equal("490154203237518", data.IMEI);
                 Assert.True(data.HasValidData());
 
+                // The buffer pinned for the native call is released after each read.
+                long pinned = PinnedObjectsAfterCollect();
+                for (int read = 0; read < 10; read++)
+                {
+                    device.GetDeviceDetails();
+                }
+                Assert.True(PinnedObjectsAfterCollect() < pinned + 10);
+
                 Environment.SetEnvironmentVariable("PHONE_IMEI", null);
                 Assert.Null(device.GetDeviceDetails());
             }
@@ -86,6 +94,13 @@ namespace Nokia.Device.Utilities.Tests
 
                 Assert.Null(ReadDeviceSim(deviceManager, "405750123456789", "Airtel"));
                 Assert.Null(ReadDeviceSim(deviceManager, "0", null));
+
+                long pinned = PinnedObjectsAfterCollect();
+                for (int read = 0; read < 10; read++)
+                {
+                    deviceManager.GetActiveSimDetails();
+                }
+                Assert.True(PinnedObjectsAfterCollect() < pinned + 10);
             }
         }
 
@@ -110,6 +125,12 @@ namespace Nokia.Device.Utilities.Tests
             Environment.SetEnvironmentVariable("PHONE_IMSI", imsi);
             Environment.SetEnvironmentVariable("PHONE_OPERATOR", operatorName);
             return deviceManager.GetActiveSimDetails();
+        }
+
+        private static long PinnedObjectsAfterCollect()
+        {
+            GC.Collect();
+            return GC.GetGCMemoryInfo(GCKind.FullBlocking).PinnedObjectsCount;
         }
 
         private static SimData ReadEmulatorSim(String culture)

@@ -117,12 +117,13 @@ namespace Nokia.Device.Utilities.Core
             // The method returns null when initialisation failed, when the native call reports
             // zero bytes, or when any exception is thrown.
             DeviceData devdat = null;
+            Microsoft.Phone.InteropServices.GCHandle imieBufferHandle = new Microsoft.Phone.InteropServices.GCHandle();
             try
             {
                 if (isInitalizationSuccessful)
                 {
                     byte[] data = new byte[MaxBufSize];
-                    Microsoft.Phone.InteropServices.GCHandle imieBufferHandle = Microsoft.Phone.InteropServices.GCHandle.Alloc(data, GCHandleType.Pinned);
+                    imieBufferHandle = Microsoft.Phone.InteropServices.GCHandle.Alloc(data, GCHandleType.Pinned);
                     IntPtr untrusteddataPointer = imieBufferHandle.AddrOfPinnedObject();
                     int bufSize = 0;
                     // bufSize comes back as a byte count written into the pinned buffer.
@@ -140,6 +141,13 @@ namespace Nokia.Device.Utilities.Core
             }
             catch
             {
+            }
+            finally
+            {
+                if (imieBufferHandle.IsAllocated)
+                {
+                    imieBufferHandle.Free();
+                }
             }
             return devdat;
         }
@@ -206,12 +214,13 @@ namespace Nokia.Device.Utilities.Core
             }
 
             SimData simdat = null;
+            Microsoft.Phone.InteropServices.GCHandle imsiBufferHandle = new Microsoft.Phone.InteropServices.GCHandle();
             try
             {
                 if (isInitalizationSuccessful)
                 {
                     byte[] data = new byte[MaxBufSize];
-                    Microsoft.Phone.InteropServices.GCHandle imsiBufferHandle = Microsoft.Phone.InteropServices.GCHandle.Alloc(data, GCHandleType.Pinned);
+                    imsiBufferHandle = Microsoft.Phone.InteropServices.GCHandle.Alloc(data, GCHandleType.Pinned);
                     IntPtr untrusteddataPointer = imsiBufferHandle.AddrOfPinnedObject();
                     int bufSize = 0;
                     nativeInterface.GetIMSI(untrusteddataPointer, out bufSize);
@@ -333,6 +342,13 @@ namespace Nokia.Device.Utilities.Core
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (imsiBufferHandle.IsAllocated)
+                {
+                    imsiBufferHandle.Free();
+                }
             }
             // A read whose SIM differs from the one last read raises SimStateChanged.
             String previousImsi = activeImsi;

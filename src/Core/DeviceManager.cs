@@ -248,6 +248,7 @@ namespace Nokia.Device.Utilities.Core
 
                             System.Windows.Resources.StreamResourceInfo resource = System.Windows.Application.GetResourceStream(new Uri("/Nokia.Device.Utilities;component/mnc_length.xml", UriKind.Relative));
                             XDocument document = XDocument.Load(resource.Stream);
+                            resource.Stream.Dispose();
                             // The first country entry whose mcc matches wins.
                             foreach (XElement country in document.Elements("MncLength").Elements("country"))
                             {
@@ -292,6 +293,7 @@ namespace Nokia.Device.Utilities.Core
                                         // The operator database is loaded again on every pass.
                                         resource = System.Windows.Application.GetResourceStream(new Uri("/Nokia.Device.Utilities;component/itu_std_nw_prov_db.xml", UriKind.Relative));
                                         document = XDocument.Load(resource.Stream);
+                                        resource.Stream.Dispose();
                                         foreach (XElement networkOperator in document.Elements("nwp_database").Elements("operator"))
                                         {
                                             // A match needs the same MCC, the same candidate MNC,

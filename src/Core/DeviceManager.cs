@@ -117,13 +117,13 @@ namespace Nokia.Device.Utilities.Core
             // The method returns null when initialisation failed, when the native call reports
             // zero bytes, or when any exception is thrown.
             DeviceData devdat = null;
-            Microsoft.Phone.InteropServices.GCHandle imieBufferHandle = new Microsoft.Phone.InteropServices.GCHandle();
+            GCHandle imieBufferHandle = new GCHandle();
             try
             {
                 if (isInitalizationSuccessful)
                 {
                     byte[] data = new byte[MaxBufSize];
-                    imieBufferHandle = Microsoft.Phone.InteropServices.GCHandle.Alloc(data, GCHandleType.Pinned);
+                    imieBufferHandle = GCHandle.Alloc(data, GCHandleType.Pinned);
                     IntPtr untrusteddataPointer = imieBufferHandle.AddrOfPinnedObject();
                     int bufSize = 0;
                     // bufSize comes back as a byte count written into the pinned buffer.
@@ -131,7 +131,7 @@ namespace Nokia.Device.Utilities.Core
                     if (bufSize > 0)
                     {
                         byte[] imeiData = new byte[MaxBufSize];
-                        Microsoft.Phone.InteropServices.Marshal.Copy(untrusteddataPointer, imeiData, 0, bufSize);
+                        Marshal.Copy(untrusteddataPointer, imeiData, 0, bufSize);
                         // Decoded as UTF-16, so bufSize counts bytes, not characters. For example,
                         // 30 bytes decode to a 15-character IMEI.
                         String IMEINumber = System.Text.Encoding.Unicode.GetString(imeiData, 0, (int)bufSize);
@@ -214,13 +214,13 @@ namespace Nokia.Device.Utilities.Core
             }
 
             SimData simdat = null;
-            Microsoft.Phone.InteropServices.GCHandle imsiBufferHandle = new Microsoft.Phone.InteropServices.GCHandle();
+            GCHandle imsiBufferHandle = new GCHandle();
             try
             {
                 if (isInitalizationSuccessful)
                 {
                     byte[] data = new byte[MaxBufSize];
-                    imsiBufferHandle = Microsoft.Phone.InteropServices.GCHandle.Alloc(data, GCHandleType.Pinned);
+                    imsiBufferHandle = GCHandle.Alloc(data, GCHandleType.Pinned);
                     IntPtr untrusteddataPointer = imsiBufferHandle.AddrOfPinnedObject();
                     int bufSize = 0;
                     nativeInterface.GetIMSI(untrusteddataPointer, out bufSize);
@@ -229,7 +229,7 @@ namespace Nokia.Device.Utilities.Core
                         byte[] imsiData = new byte[MaxBufSize];
                         // The last reported byte is dropped before decoding. UTF-8 decoding here
                         // assumes one byte per digit.
-                        Microsoft.Phone.InteropServices.Marshal.Copy(untrusteddataPointer, imsiData, 0, bufSize - 1);
+                        Marshal.Copy(untrusteddataPointer, imsiData, 0, bufSize - 1);
                         String imsi = System.Text.Encoding.UTF8.GetString(imsiData, 0, bufSize - 1);
                         String mnc = String.Empty;
                         String mcc = String.Empty;

@@ -117,14 +117,14 @@ namespace Nokia.Device.Utilities.Core
             // The method returns null when initialisation failed, when the native call reports
             // zero bytes, or when any exception is thrown.
             DeviceData devdat = null;
-            GCHandle imieBufferHandle = new GCHandle();
+            GCHandle imeiBufferHandle = new GCHandle();
             try
             {
                 if (isInitalizationSuccessful)
                 {
                     byte[] data = new byte[MaxBufSize];
-                    imieBufferHandle = GCHandle.Alloc(data, GCHandleType.Pinned);
-                    IntPtr untrusteddataPointer = imieBufferHandle.AddrOfPinnedObject();
+                    imeiBufferHandle = GCHandle.Alloc(data, GCHandleType.Pinned);
+                    IntPtr untrusteddataPointer = imeiBufferHandle.AddrOfPinnedObject();
                     int bufSize = 0;
                     // bufSize comes back as a byte count written into the pinned buffer.
                     nativeInterface.GetIMEI(untrusteddataPointer, out bufSize);
@@ -144,9 +144,9 @@ namespace Nokia.Device.Utilities.Core
             }
             finally
             {
-                if (imieBufferHandle.IsAllocated)
+                if (imeiBufferHandle.IsAllocated)
                 {
-                    imieBufferHandle.Free();
+                    imeiBufferHandle.Free();
                 }
             }
             return devdat;

@@ -65,7 +65,7 @@ namespace Nokia.Device.Utilities.Core
 			        nativeInterface.Intialize(out initStatus);
 			        // An initStatus of 1 is treated as failure. Any other value, including 0,
 			        // counts as success.
-			        isInitalizationSuccessful = initStatus == 1 ? false : true;
+			        isInitalizationSuccessful = initStatus != 1;
 			    }   
             }
         
@@ -134,7 +134,7 @@ namespace Nokia.Device.Utilities.Core
                         Marshal.Copy(untrusteddataPointer, imeiData, 0, bufSize);
                         // Decoded as UTF-16, so bufSize counts bytes, not characters. For example,
                         // 30 bytes decode to a 15-character IMEI.
-                        String IMEINumber = System.Text.Encoding.Unicode.GetString(imeiData, 0, (int)bufSize);
+                        String IMEINumber = System.Text.Encoding.Unicode.GetString(imeiData, 0, bufSize);
                         devdat = new Data.DeviceData(IMEINumber);
                     }
                 }

@@ -164,8 +164,6 @@ namespace Nokia.Device.Utilities.Core
             if (Microsoft.Devices.Environment.DeviceType == Microsoft.Devices.DeviceType.Emulator)
             {
                 String strMCC, strMNC, strMSIN, RegionCode, strMccMnc;
-                strMCC = "404";
-                strMNC = "";
                 strMSIN = "312329316";
                 RegionCode = System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName.ToLowerInvariant();
                 switch (RegionCode)
@@ -199,7 +197,6 @@ namespace Nokia.Device.Utilities.Core
                         strMNC = "45";
                         break;
                 }
-                strMccMnc = string.Empty;
                 // A 2-digit MNC gets a leading 0 on the MSIN so the sample IMSI is always 15
                 // digits. For example, 244 + 91 + 0312329316 gives 15 digits, and 316 + 010 +
                 // 312329316 also gives 15.

@@ -163,7 +163,7 @@ namespace Nokia.Device.Utilities.Core
             // region falls to the default.
             if (Microsoft.Devices.Environment.DeviceType == Microsoft.Devices.DeviceType.Emulator)
             {
-                String strMCC, strMNC, strMSIN, RegionCode, strMccMnc;
+                String strMCC, strMNC, strMSIN, RegionCode, strIMSI;
                 strMSIN = "312329316";
                 RegionCode = System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName.ToLowerInvariant();
                 switch (RegionCode)
@@ -204,10 +204,10 @@ namespace Nokia.Device.Utilities.Core
                 {
                     strMSIN = "0" + strMSIN;
                 }
-                strMccMnc = strMCC + strMNC + strMSIN;
+                strIMSI = strMCC + strMNC + strMSIN;
                 // On the emulator, LAC and CellId are set to "1". On a device they are set to
                 // empty strings.
-                return new Data.SimData(strMccMnc, strMCC, strMNC, strMSIN, "1", "1");
+                return new Data.SimData(strIMSI, strMCC, strMNC, strMSIN, "1", "1");
             }
 
             SimData simdat = null;

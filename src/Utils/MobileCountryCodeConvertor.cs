@@ -19,7 +19,7 @@ namespace Nokia.Device.Utilities.Utils
         /// This method returns Two alphabet country code corresponding to the Mobile Country Code
         /// passed as parameter.
         /// </summary>
-        /// <param name="strmcc">Mobile Country Code of the sim Card.</param>
+        /// <param name="mcc">Mobile Country Code of the sim Card.</param>
         /// <returns>Returns a two letter landline telephone country code corresponding to the landline 
         /// country code .</returns>
         internal string GetMobileCountryCode(String mcc)
